@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class Facebookyes : MonoBehaviour {
+
+	//Variables
+	public GameObject screengold;
+	public Texture2D ptbr;
+	private GameObject screen2;
+
+	float timer;
+	bool timerbool;
+
+	// Use this for initialization
+	void Start () {
+		string psAsString = Application.systemLanguage.ToString();
+		if (psAsString == "Portuguese") {
+			this.gameObject.renderer.material.mainTexture = ptbr;
+		}
+
+		timerbool = false;
+	}
+
+	//Functions
+		void OpenFacebookPage ()
+	{
+	float startingTime = Time.timeSinceLevelLoad;
+		Application.OpenURL("fb://profile/000000000000000");
+		if(((Time.timeSinceLevelLoad - startingTime) <= 1.0f)) {
+			Application.OpenURL("https://www.facebook.com/examplestudiopage");
+			}
+	}	
+
+	void OnMouseDown(){
+		timerbool = true;
+		OpenFacebookPage();
+	}
+
+	void Update(){
+		if (timerbool == true) {
+			timer = timer + Time.deltaTime;	
+				}
+
+		if (timer > 1.0f) {
+			timerbool = false;
+				screen2 = (GameObject)Instantiate (screengold, screengold.transform.position, screengold.transform.rotation);
+				Destroy(this.gameObject);
+				}
+
+	}
+
+}

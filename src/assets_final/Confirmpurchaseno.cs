@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Confirmpurchaseno : MonoBehaviour {
+    public Upgradesscroll Upgradescroll;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	void OnMouseDown () {
+        Upgradescroll.confirmpurchase.transform.position = new Vector3(-178.0668f,-172.4818f,-6.569173f);
+	}
+
+    
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class Destroy : MonoBehaviour {
+    GameObject lindoscript;
+    public Texture2D translate;
+	
+	// Use this for initialization
+	void Start () {
+	   
+        if (Application.systemLanguage.ToString () == "Portuguese") 
+            { gameObject.renderer.material.mainTexture = translate;}
+        
+
+	}
+	
+        void OnMouseDown(){
+	        lindoscript = GameObject.Find("Lindomarsprite");
+	        LindomarMovement destroy = (LindomarMovement)lindoscript.GetComponent(typeof(LindomarMovement));
+	        destroy.pause = false;
+            destroy.gamespeed = destroy.tutspeedbackup;
+            Destroy (gameObject);
+    }
+
+}
