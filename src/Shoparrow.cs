@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Shoparrow : MonoBehaviour {
+
+	public Texture2D[] traducao;
+	public Texture2D[] shopptbr;
+}
