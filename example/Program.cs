@@ -19,6 +19,8 @@ public static class Program
 
 	public static void Start ()
 	{
+		Player.levels [1] = Menu.Build;
+		Player.levels [3] = AdTest.Build;
 		Player.quit = false;
 		Player.Load (1);
 	}

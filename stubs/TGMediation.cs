@@ -26,15 +26,18 @@ public static class TGMediation
 	public static void ShowInterstitial () { Show ("interstitial", ref interstitial); }
 	public static void ShowVideo () { Show ("video", ref video); }
 
-	// The video plays to its end and gives the reward that its caller set up: two lives, as a bought item.
+	// The video plays to its end and gives the reward that its caller set up, once: two lives, as a bought item.
 	public static void ShowRewarded ()
 	{
 		Player.Print ("Ad: rewarded video shown");
+		if (cameraz == null)
+			return;
 		cameraz.audio.PlayOneShot (moneysound);
 		PlayerPrefs.SetInt ("ressup", 1);
 		GameObject item = GameObject.FindGameObjectWithTag (confirmobj.tag);
 		GameObject check = (GameObject)Object.Instantiate (setaverde, item.transform.position + new Vector3 (0, 0, -1), item.transform.rotation);
 		check.transform.parent = mainupgradescroll.transform;
+		cameraz = null;
 	}
 }
 

@@ -21,4 +21,11 @@ public static class Play
 	}
 
 	public static T Script<T> (string name) where T : Component { return GameObject.Find (name).GetComponent<T> (); }
+
+	// A green check stands beside the shop item with that tag.
+	public static bool Checked (string tag)
+	{
+		GameObject item = GameObject.FindGameObjectWithTag (tag);
+		return Player.scene.Exists (g => g.name == "setaverde(Clone)" && Math.Abs (g.transform.position.x - item.transform.position.x) < 0.01f);
+	}
 }

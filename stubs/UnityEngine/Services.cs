@@ -37,7 +37,7 @@ namespace UnityEngine
 					values = new Dictionary<string, object> ();
 					if (File.Exists (file))
 						foreach (string[] f in File.ReadAllLines (file).Select (l => l.Split ('\t')).Where (f => f.Length == 3))
-							values [f [0]] = f [1] == "int" ? int.Parse (f [2]) : float.Parse (f [2], CultureInfo.InvariantCulture);
+							values [f [0]] = f [1] == "int" ? (object)int.Parse (f [2]) : float.Parse (f [2], CultureInfo.InvariantCulture);
 				}
 				return values;
 			}
