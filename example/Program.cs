@@ -20,6 +20,7 @@ public static class Program
 	public static void Start ()
 	{
 		Player.levels [1] = Menu.Build;
+		Player.levels [2] = Game.Build;
 		Player.levels [3] = AdTest.Build;
 		Player.quit = false;
 		Player.Load (1);

@@ -8,17 +8,24 @@ public static class Scene
 	public static Texture2D[] Texs (string field, int count) { return Enumerable.Range (0, count).Select (i => Tex (field + "[" + i + "]")).ToArray (); }
 	public static AudioClip Clip (string name) { return new AudioClip { name = name }; }
 
-	// A quad with its own picture and a box collider; rotated quads lie flat under the game's camera.
-	public static GameObject Sprite (string name, float x, float y, float z, float sx = 10, float sy = 10, string tag = "Untagged", GameObject parent = null)
+	// A picture of its own name.
+	public static GameObject Pic (string name, float x, float y, float z, float sx, float sy, float sz, string tag = "Untagged", GameObject parent = null)
 	{
 		GameObject g = new GameObject (name);
 		g.tag = tag;
 		g.transform.position = new Vector3 (x, y, z);
-		g.transform.localScale = new Vector3 (sx, sy, 1);
+		g.transform.localScale = new Vector3 (sx, sy, sz);
 		g.AddComponent<Renderer> ().material.mainTexture = Tex (name);
-		g.AddComponent<BoxCollider> ();
 		if (parent != null)
 			g.transform.parent = parent.transform;
+		return g;
+	}
+
+	// A quad with a box collider, facing the menu's camera.
+	public static GameObject Sprite (string name, float x, float y, float z, float sx = 10, float sy = 10, string tag = "Untagged", GameObject parent = null)
+	{
+		GameObject g = Pic (name, x, y, z, sx, sy, 1, tag, parent);
+		g.AddComponent<BoxCollider> ();
 		return g;
 	}
 
