@@ -10,15 +10,49 @@ public static class Play
 {
 	public static string Run (string commands, Action prefs = null, string lang = "en_US.UTF-8")
 	{
-		StringWriter output = new StringWriter ();
-		Player.output = output;
 		PlayerPrefs.file = Path.Combine (Path.GetTempPath (), "alerush-" + Guid.NewGuid () + ".txt");
 		Environment.SetEnvironmentVariable ("LANG", lang);
 		prefs?.Invoke ();
 		Program.Start ();
+		return Then (commands);
+	}
+
+	// Goes on from where the last commands left the game.
+	public static string Then (string commands)
+	{
+		StringWriter output = new StringWriter ();
+		Player.output = output;
 		Program.Run (new StringReader (commands.Replace (";", "\n")));
 		return output.ToString ();
 	}
+
+	// A game after the tutorial and the first hints, as saved progress leaves it.
+	public static string Game (string commands, Action prefs = null, string lang = "en_US.UTF-8", int seed = 1)
+	{
+		return Run ("seed " + seed + ";load 2;wait 0.1;" + commands, () => {
+			PlayerPrefs.SetInt ("tutorialcheck", 1);
+			PlayerPrefs.SetInt ("plataformatutorial", 4);
+			PlayerPrefs.SetInt ("estatuatutorial", 6);
+			PlayerPrefs.SetInt ("coletaveltutorial", 3);
+			PlayerPrefs.SetInt ("ragetutorial", 1);
+			prefs?.Invoke ();
+		}, lang);
+	}
+
+	// Plays on, a frame at a time, until the player sees what he waits for; all that it printed.
+	public static string Until (Func<bool> seen, float seconds = 60)
+	{
+		string output = "";
+		for (int i = 0; !seen (); i++) {
+			Assert.True (i < seconds * 60, "not seen in " + seconds + " s");
+			output += Then ("wait 0.0167");
+		}
+		return output;
+	}
+
+	public static LindomarMovement Lindomar { get { return Script<LindomarMovement> ("Lindomarsprite"); } }
+	public static Hitboxdetection Hitbox { get { return Script<Hitboxdetection> ("LindopunchHitbox"); } }
+	public static Texture Picture (string name) { return GameObject.Find (name).renderer.material.mainTexture; }
 
 	public static T Script<T> (string name) where T : Component { return GameObject.Find (name).GetComponent<T> (); }
 
