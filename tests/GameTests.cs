@@ -14,7 +14,7 @@ public class GameTests
 		output = Play.Then (string.Concat (Enumerable.Repeat ("click Tutorial;", 10)) + "show Quadrinhos;click Quadrinhos;click Quadrinhos;show Quadrinhos;click Quadrinhos;wait 0.1");
 		Assert.Contains ("Quadrinhos active=true pos=(-106, -638, -850) texture=introvid[0]", output);
 		Assert.Contains ("texture=introvid[2]", output);
-		Assert.EndsWith ("state=running", output.Trim ());
+		Assert.Matches ("state=running[^\\n]*$", output);
 		Assert.Equal (1, PlayerPrefs.GetInt ("tutorialcheck"));
 		Assert.Contains ("state=running", Play.Run ("load 2;wait 0.1", () => PlayerPrefs.SetInt ("tutorialcheck", 1)));
 	}
@@ -22,7 +22,7 @@ public class GameTests
 	[Fact]
 	public void TutorialResetInTheMenuBringsTheTutorialBack ()
 	{
-		Assert.EndsWith ("state=tutorial", Play.Run ("click tutoactive;click Start;wait 0.1", () => PlayerPrefs.SetInt ("tutorialcheck", 1)).Trim ());
+		Assert.Matches ("state=tutorial[^\\n]*$", Play.Run ("click tutoactive;click Start;wait 0.1", () => PlayerPrefs.SetInt ("tutorialcheck", 1)));
 	}
 
 	[Fact]
@@ -55,9 +55,9 @@ public class GameTests
 		string output = Play.Game ("wait 3;click Pause;show Menuscreen;wait 1;click Continue");
 		Assert.Contains ("state=paused sounds=bodyimpact", output);
 		Assert.Contains ("Menuscreen active=true pos=(-107.07, -670, -841)", output);
-		Assert.EndsWith ("state=running", output.Trim ());
+		Assert.Matches ("state=running[^\\n]*$", output);
 		output = Play.Then ("click Pause;click Pause;wait 1");
-		Assert.EndsWith ("state=running", output.Trim ());
+		Assert.Matches ("state=running[^\\n]*$", output);
 		Assert.Contains ("-670, -700)", Play.Then ("show Menuscreen"));
 		Play.Then ("click Pause;click Restart");
 		Assert.True (Play.Lindomar.score < 2 && !Play.Lindomar.pause);
@@ -148,13 +148,16 @@ public class FightTests
 		Assert.InRange (Play.Lindomar.score - score, 100, 130);
 	}
 
-	// What the meat's roll does, nearer.
-	static void Meat (int kind)
+	[Fact]
+	public void HpBarShowsEachQuarterOfEachHundred ()
 	{
-		LindomarMovement l = Play.Lindomar;
-		l.coletavelsprite.renderer.material.mainTexture = l.texturacoletavel [kind];
-		l.coletavel.x = -150;
-		l.coletavel.z = -864.7489f;
+		Play.Game ("wait 2", () => PlayerPrefs.SetInt ("maxhealth", 300));
+		int[] hp = { 300, 175, 250, 25, 0 };
+		for (int i = 0; i < hp.Length; i++) {
+			Play.Lindomar.HP = hp [i];
+			Play.Then ("wait 0.0167");
+			Assert.Equal ("hpbartexture[" + i + "]", Play.Picture ("hpbarsprite").name);
+		}
 	}
 
 	[Fact]
@@ -162,16 +165,206 @@ public class FightTests
 	{
 		Play.Game ("wait 2");
 		Play.Lindomar.HP = 50;
-		Meat (0);
+		Play.Meat (0, -150);
 		Assert.Contains ("sounds=coletavel", Play.Then ("wait 0.5"));
 		Assert.Equal (75, Play.Lindomar.HP);
-		Meat (1);
+		Play.Meat (1, -150);
 		Play.Then ("wait 0.5");
 		Assert.Equal (100, Play.Lindomar.HP);
-		Meat (0);
+		Play.Meat (0, -150);
 		Assert.DoesNotContain ("coletavel", Play.Then ("wait 0.5"));
 		Assert.Contains ("HP=200/200", Play.Game ("", () => PlayerPrefs.SetInt ("maxhealth", 200)));
 		Assert.Contains ("HP=300/300", Play.Game ("", () => PlayerPrefs.SetInt ("maxhealth", 300)));
 		Assert.Contains ("HP=100/100", Play.Then ("load 2;wait 0.1"));
+	}
+}
+
+public class ObstacleTests
+{
+	public static Plataforma Obstacle { get { return Play.Script<Plataforma> ("Plataforma"); } }
+
+	public static float Ahead { get { return Obstacle.obstaculos.x - Play.Lindomar.lindomar.x; } }
+
+	// The obstacle that the seed brings first, with its flashing warning and its jump sign.
+	static void Comes (int seed, int kind)
+	{
+		Play.Game ("", () => PlayerPrefs.SetInt ("maxhealth", 300), "en_US.UTF-8", seed);
+		Play.Until (() => Obstacle.obstaculos.x > 100);
+		Assert.Equal (kind, Obstacle.randomobs);
+		Assert.Equal ("obstaculosprite[" + kind + "]", Play.Picture ("Plataforma").name);
+		Assert.Contains ("warningsound", Play.Until (() => Ahead < 60));
+		Assert.Equal (Obstacle.obstaculos.x - 2, GameObject.Find ("Jumpsign").transform.position.x, 2);
+	}
+
+	static string Dies ()
+	{
+		string output = Play.Until (() => Play.Lindomar.HP == 0, 5);
+		Assert.True (Play.Lindomar.mortoporplataforma);
+		Assert.Contains ("state=gameover", Play.Then ("wait 0.1"));
+		return output;
+	}
+
+	[Fact]
+	public void HoleSwallowsUnlessJumpedOver ()
+	{
+		Comes (1, 0);
+		Play.Until (() => Ahead < 25);
+		Play.Then ("key UpArrow");
+		Play.Until (() => Ahead < -30, 3);
+		Assert.True (Play.Lindomar.HP > 0);
+		Comes (1, 0);
+		Assert.DoesNotContain ("impacto", Dies ());
+		Play.Then ("wait 0.5");
+		Assert.True (Play.Lindomar.lindomar.z < -870);
+	}
+
+	[Fact]
+	public void SmallWallKillsAndShakesTheCamera ()
+	{
+		Comes (4, 1);
+		Assert.Contains ("impacto", Dies ());
+		Assert.NotEqual (-106.0086f, GameObject.Find ("Main Camera").transform.position.x);
+		Play.Then ("wait 0.5");
+		Assert.Equal (-106.0086f, GameObject.Find ("Main Camera").transform.position.x);
+	}
+
+	[Fact]
+	public void BigWallIsRunOnAfterAJump ()
+	{
+		Comes (2, 2);
+		Play.Until (() => Ahead < 45);
+		Play.Then ("key UpArrow");
+		Play.Until (() => Play.Lindomar.lindomar.z == -839.1335f, 2);
+		Play.Until (() => Ahead < -30, 3);
+		Play.Then ("wait 0.5");
+		Assert.True (Play.Lindomar.HP > 0);
+		Assert.Equal (-859.674f, Play.Lindomar.lindomar.z);
+		Comes (2, 2);
+		Assert.Contains ("impacto", Dies ());
+	}
+
+	[Fact]
+	public void HouseIsRunOnAfterADoubleJump ()
+	{
+		Comes (30, 3);
+		Play.Until (() => Ahead < 50);
+		Play.Then ("key UpArrow;wait 0.1;key UpArrow");
+		Play.Until (() => Play.Lindomar.lindomar.z == -830.9f, 2);
+		Play.Until (() => Ahead < -30, 3);
+		Assert.True (Play.Lindomar.HP > 0);
+		Comes (30, 3);
+		Assert.Contains ("impacto", Dies ());
+	}
+}
+
+public class RunEndTests
+{
+	static GameObject Hint { get { return Player.scene.LastOrDefault (g => g.GetComponent<Destroy> () != null); } }
+
+	[Fact]
+	public void FirstHintsStopTheGameUntilTappedOnceEach ()
+	{
+		Play.Run ("seed 1;load 2;wait 0.1", () => { PlayerPrefs.SetInt ("tutorialcheck", 1); PlayerPrefs.SetInt ("maxhealth", 300); });
+		Play.Until (() => Play.Lindomar.pause);
+		Assert.Equal ("plattutorial(Clone)", Hint.name);
+		Assert.Equal (4, PlayerPrefs.GetInt ("plataformatutorial"));
+		float score = Play.Lindomar.score;
+		Assert.Matches ("state=paused[^\\n]*$", Play.Then ("wait 1"));
+		Assert.Equal (score, Play.Lindomar.score);
+		Assert.Matches ("state=running[^\\n]*$", Play.Then ("click plattutorial;wait 0.1"));
+		Assert.Null (Hint);
+		Play.Until (() => ObstacleTests.Ahead < 25);
+		Play.Then ("key UpArrow");
+		Play.Until (() => ObstacleTests.Ahead < -30);
+		Play.Hitbox.energy = 26;
+		Play.Until (() => Play.Lindomar.pause, 1);
+		Assert.Equal ("ragetutorialp(Clone)", Hint.name);
+		Play.Then ("click ragetutorialp");
+		Play.Statue (2);
+		Play.Until (() => Play.Lindomar.pause, 5);
+		Assert.Equal ("esttutorial(Clone)", Hint.name);
+		Play.Then ("click esttutorial");
+		Play.Meat (0, 0);
+		Play.Until (() => Play.Lindomar.pause, 5);
+		Assert.Equal ("colettutprefab(Clone)", Hint.name);
+		Play.Then ("click colettutprefab");
+		Play.Meat (0, 0);
+		Play.Then ("wait 2");
+		Assert.False (Play.Lindomar.pause);
+		Assert.Equal (1, PlayerPrefs.GetInt ("ragetutorial"));
+		Assert.Equal (6, PlayerPrefs.GetInt ("estatuatutorial"));
+	}
+
+	[Fact]
+	public void GameOverPaysGoldSavesTheHiscoreAndPlaysAgain ()
+	{
+		Play.Game ("", null, "en_US.UTF-8", 1);
+		Play.Until (() => Play.Lindomar.HP == 25);
+		Play.Lindomar.score = 40000;
+		string output = Play.Until (() => Play.Lindomar.gameover);
+		output += Play.Then ("wait 0.5");
+		Assert.Contains ("morte", output);
+		Assert.Contains ("Ad: video shown", output);
+		Assert.Equal (10, PlayerPrefs.GetInt ("gold"));
+		float hiscore = PlayerPrefs.GetFloat ("scoremaxsave");
+		Assert.InRange (hiscore, 40000, 40300);
+		Assert.Equal ("HISCORE " + hiscore.ToString ("#0"), Play.Script<TextMesh> ("scoresave").text);
+		Assert.Contains ("pointsounds", output);
+		Assert.NotEqual ("10", Play.Script<TextMesh> ("goldcountplayagain").text);
+		Assert.Contains ("goldsound", Play.Then ("wait 1.2"));
+		Assert.Equal ("10", Play.Script<TextMesh> ("goldcountplayagain").text);
+		Assert.Equal (-105.3f, GameObject.Find ("playagain").transform.position.x);
+		Assert.Matches ("state=running[^\\n]*$", Play.Then ("click playagain;wait 0.1"));
+		Assert.True (Play.Lindomar.score < 5 && Play.Lindomar.HP == 100);
+	}
+
+	[Fact]
+	public void GoldUpDoublesTheGoldAHigherHiscoreStaysAndRemoveAdsSkipsTheAd ()
+	{
+		Play.Game ("", () => { PlayerPrefs.SetInt ("goldint", 1); PlayerPrefs.SetFloat ("scoremaxsave", 999999); PlayerPrefs.SetInt ("removeads", 1); }, "en_US.UTF-8", 1);
+		Play.Until (() => Play.Lindomar.HP == 25);
+		Play.Lindomar.score = 40000;
+		string output = Play.Until (() => Play.Lindomar.gameover);
+		Assert.DoesNotContain ("Ad:", output + Play.Then ("wait 0.1"));
+		Assert.Equal (20, PlayerPrefs.GetInt ("gold"));
+		Assert.Equal (999999, PlayerPrefs.GetFloat ("scoremaxsave"));
+		Assert.Equal ("HISCORE 999999", Play.Script<TextMesh> ("scoresave").text);
+	}
+
+	[Fact]
+	public void TwoLivesResurrectOrDie ()
+	{
+		Play.Game ("", () => PlayerPrefs.SetInt ("ressup", 1), "en_US.UTF-8", 1);
+		string output = Play.Until (() => Play.Lindomar.HP == 0);
+		output += Play.Then ("wait 0.2;show fakemorte");
+		Assert.Contains ("state=dead", output);
+		Assert.Contains ("morrendoress", output);
+		Assert.Contains ("fakemorte active=true pos=(-136.8, -670, -855.89)", output);
+		output = Play.Then ("click resurectbutton;show reliquia;wait 1.1");
+		Assert.Contains ("gank", output);
+		Assert.Contains ("reliquia(Clone) active=true", output);
+		Assert.Matches ("state=running[^\\n]*$", output);
+		Assert.Equal (100, Play.Lindomar.HP);
+		Assert.Empty (GameObject.FindGameObjectsWithTag ("Alien"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("ressup"));
+		float speed = Play.Lindomar.gamespeed;
+		Play.Then ("wait 0.5");
+		Assert.True (Play.Lindomar.gamespeed > speed + 20);
+		Play.Game ("", () => PlayerPrefs.SetInt ("ressup", 1), "en_US.UTF-8", 1);
+		Play.Until (() => Play.Lindomar.HP == 0);
+		Assert.Matches ("state=gameover[^\\n]*$", Play.Then ("wait 0.2;click diebutton;wait 0.1"));
+	}
+
+	[Fact]
+	public void PortugueseButtonsHintsAndTutorial ()
+	{
+		string output = Play.Run ("seed 1;load 2;wait 0.1;show Tutorial;show diebutton;show resurectbutton;show Jumpsign", null, "pt_BR.UTF-8");
+		Assert.Contains ("texture=imageskipptbr[0]", output);
+		Assert.Contains ("texture=traducao[0]", output);
+		Assert.Contains ("texture=traducao[1]", output);
+		Assert.Contains ("texture=traducao[3]", output);
+		Play.Run ("seed 1;load 2;wait 0.1", () => { PlayerPrefs.SetInt ("tutorialcheck", 1); PlayerPrefs.SetInt ("maxhealth", 300); }, "pt_BR.UTF-8");
+		Play.Until (() => Play.Lindomar.pause);
+		Assert.Contains ("texture=translate", Play.Then ("wait 0.1;show plattutorial"));
 	}
 }

@@ -50,6 +50,23 @@ public static class Play
 		return output;
 	}
 
+	// What the statue's roll does: a god's statue comes in from the right.
+	public static void Statue (int god)
+	{
+		Lindomar.randomestatua = god;
+		Hitbox.estatuanova = true;
+		Lindomar.estatuasprite.renderer.material.mainTexture = Lindomar.texturaestatua [god];
+		Lindomar.estatua.x = 120;
+	}
+
+	// What the meat's roll does, at x.
+	public static void Meat (int kind, float x)
+	{
+		Lindomar.coletavelsprite.renderer.material.mainTexture = Lindomar.texturacoletavel [kind];
+		Lindomar.coletavel.x = x;
+		Lindomar.coletavel.z = -864.7489f;
+	}
+
 	public static LindomarMovement Lindomar { get { return Script<LindomarMovement> ("Lindomarsprite"); } }
 	public static Hitboxdetection Hitbox { get { return Script<Hitboxdetection> ("LindopunchHitbox"); } }
 	public static Texture Picture (string name) { return GameObject.Find (name).renderer.material.mainTexture; }
