@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -46,6 +47,29 @@ public static class Play
 		for (int i = 0; !seen (); i++) {
 			Assert.True (i < seconds * 60, "not seen in " + seconds + " s");
 			output += Then ("wait 0.0167");
+		}
+		return output;
+	}
+
+	// As Until, playing as a player would: punching each alien in reach, jumping each obstacle (the hole once, the
+	// others twice).
+	public static string Playing (Func<bool> seen, float seconds = 60)
+	{
+		string output = "";
+		bool jumped = false;
+		for (int i = 0; !seen (); i++) {
+			Assert.True (i < seconds * 60, "not seen in " + seconds + " s");
+			Plataforma obstacle = Script<Plataforma> ("Plataforma");
+			Vector3 l = Lindomar.lindomar;
+			float ahead = obstacle.obstaculos.x - l.x;
+			jumped &= ahead < 100;
+			if (!jumped && ahead > 0 && ahead < (obstacle.randomobs == 0 ? 25 : 50)) {
+				output += Then (obstacle.randomobs == 0 ? "key UpArrow" : "key UpArrow;wait 0.1;key UpArrow");
+				jumped = true;
+			} else if (!Lindomar.atacar && GameObject.FindGameObjectsWithTag ("Alien").Any (a => a.transform.position.x - l.x > 14 && a.transform.position.x - l.x < 20 && Math.Abs (a.transform.position.z - l.z - 5) < 24))
+				output += Then ("key Space");
+			else
+				output += Then ("wait 0.0167");
 		}
 		return output;
 	}

@@ -164,7 +164,7 @@ public class bossSpawn : MonoBehaviour
 			velocidade += 0.6f;
 		}
 		
-		if(alienmov.x > 30)
+		if(alienmov.x > LindomarMovement.HUD2.transform.position.x + 57f)
 		{
 			Start();
 		}

@@ -164,7 +164,7 @@ public class bossgosmamove : MonoBehaviour
 			gameObject.transform.position = gosma;
 		}
 		
-		if(indo == false && contador <= 4 && indo2 == false && stopvec == false)
+		if(indo == false && contador < 4 && indo2 == false && stopvec == false)
 		{
 			
 			if(randomize == false)
