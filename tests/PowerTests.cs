@@ -115,3 +115,209 @@ public class StatueTests
 		Assert.False (Play.Hitbox.thor || Play.Hitbox.freyr || Play.Hitbox.loki || Play.Lindomar.desativador);
 	}
 }
+
+public class RageTests
+{
+	// A full energy bar: it flashes with a sound; then the player unleashes the rage.
+	static string Rage (string upgrade, string command, bool rageup = false)
+	{
+		Play.Game ("wait 3", () => { PlayerPrefs.SetInt ("maxhealth", 300); PlayerPrefs.SetInt (upgrade, 1); PlayerPrefs.SetInt ("rageup", rageup ? 1 : 0); }, "en_US.UTF-8", 3);
+		Play.Hitbox.energy = 26;
+		Assert.Contains ("charged", Play.Then ("wait 0.2"));
+		Assert.Equal ("energybartexture[28]", Play.Picture ("energybarsprite").name);
+		return Play.Then (command);
+	}
+
+	[Fact]
+	public void PlainRageIsInvincibleWhileTheEnergyDrainsSlowerWithRageUp ()
+	{
+		Rage ("none", "key S;wait 3");
+		Assert.True (Play.Lindomar.HP >= 90000);
+		int drained = 26 - Play.Hitbox.energy;
+		Play.Then ("wait 5");
+		Assert.Equal (300, Play.Lindomar.HP);
+		Assert.Equal (0, Play.Hitbox.energy);
+		Rage ("none", "touch Especial;wait 3", true);
+		Assert.True (Play.Lindomar.HP >= 90000);
+		Assert.True (26 - Play.Hitbox.energy < drained - 2);
+	}
+
+	[Fact]
+	public void FenrirRunsFourTimesFasterAndKillsAliens ()
+	{
+		Rage ("dinoup", "");
+		float speed = Play.Lindomar.gamespeed;
+		string output = Play.Then ("key S;wait 3");
+		Assert.True (GameObject.Find ("Fenrir").activeInHierarchy);
+		Assert.InRange (Play.Lindomar.gamespeed, 4 * speed, 4 * speed + 5);
+		Assert.Contains ("socoimpact,goomba", output);
+		Play.Then ("wait 2");
+		Assert.Null (GameObject.Find ("Fenrir"));
+		Assert.InRange (Play.Lindomar.gamespeed, speed, speed + 10);
+	}
+
+	[Fact]
+	public void RobotHorseBringsABigAlienThatItsLasersScoreOn ()
+	{
+		Rage ("lhamaup", "key S;wait 0.1");
+		Assert.True (GameObject.Find ("Horse").activeInHierarchy);
+		Assert.NotNull (GameObject.Find ("Alienbigman").GetComponent<Alienbigtreme> ());
+		Assert.Contains (Player.scene, g => g.name == "Horsetap(Clone)");
+		float score = Play.Lindomar.score;
+		int hits = Play.Hitbox.contador;
+		string output = Play.Then ("key Space;wait 0.5");
+		Assert.Contains ("tinker", output);
+		Assert.Equal (hits + 1, Play.Hitbox.contador);
+		Assert.True (Play.Lindomar.score > score + 100);
+		Play.Then ("wait 6");
+		Assert.Null (GameObject.Find ("Alienbigman"));
+		Assert.DoesNotContain (Player.scene, g => g.name == "Horsetap(Clone)");
+	}
+
+	[Fact]
+	public void MjolnirLeapsAndStompsTheBigAlienForItsScore ()
+	{
+		Rage ("thorhammerup", "key S;wait 0.1");
+		Assert.True (GameObject.Find ("Thorult").activeInHierarchy);
+		Assert.NotNull (GameObject.Find ("Alienbigman"));
+		Assert.True (Play.Lindomar.lindomar.z > -850);
+		float score = Play.Lindomar.score;
+		string output = Play.Until (() => Play.Lindomar.lindomar.z < -859, 2);
+		output += Play.Then ("wait 0.0167");
+		Assert.Contains ("stomp", output);
+		Assert.Contains (Player.scene, g => g.name == "thorultexplosion(Clone)");
+		Assert.Contains (Player.scene, g => g.name == "whitescript(Clone)");
+		Assert.InRange (Play.Lindomar.score - score, 80000, 80500);
+		Assert.Null (GameObject.Find ("Alienbigman"));
+		Rage ("thorhammerup", "key S;wait 1", true);
+		Assert.True (Play.Lindomar.score > 120000);
+	}
+}
+
+public class BossTests
+{
+	static Vector3 LaserAlien { get { return GameObject.Find ("laseralien").transform.position; } }
+
+	// From 30 s on, a chance each 30 s: the seed brings the laser alien at 34 s; it flies in, fires and flies back.
+	static string LaserAlienFires (int seed, string bonus)
+	{
+		Play.Game ("", () => { PlayerPrefs.SetInt ("maxhealth", 300); PlayerPrefs.SetInt (bonus, 1); }, "en_US.UTF-8", seed);
+		Play.Playing (() => LaserAlien.x < 50, 40);
+		Assert.True (Time.timeSinceLevelLoad > 30);
+		string output = Play.Playing (() => LaserAlien.x > 50, 6);
+		Assert.Contains ("lasersound", output);
+		return output;
+	}
+
+	[Fact]
+	public void LaserAlienTakesThreeHundredHpUnlessThorsShieldTakesTheShot ()
+	{
+		LaserAlienFires (6, "none");
+		Assert.Equal (0, Play.Lindomar.HP);
+		Assert.False (Play.Lindomar.mortoporplataforma);
+		string output = LaserAlienFires (15, "thorbonus");
+		Assert.Contains ("sounds=thorshieldexplode", output);
+		Assert.True (Play.Lindomar.HP > 200);
+	}
+
+	static GameObject Gosma { get { return GameObject.FindGameObjectWithTag ("gosmatag"); } }
+
+	// At a score between 100000 and 500000 the gosma boss comes, and new aliens stop.
+	static void GosmaComes (string bonus)
+	{
+		Play.Game ("wait 3", () => { PlayerPrefs.SetInt ("maxhealth", 300); PlayerPrefs.SetInt (bonus, 1); }, "en_US.UTF-8", 3);
+		Play.Lindomar.score = 500000;
+		Play.Until (() => Gosma != null, 1);
+		Assert.True (Play.Script<gosmaboss> ("bossgosmaspawn").pauseboss);
+		Assert.True (GameObject.Find ("bloq").activeInHierarchy);
+	}
+
+	[Fact]
+	public void GosmaThrowsFourMeteorsChargesAndDiesOfFifteenPunches ()
+	{
+		GosmaComes ("none");
+		var meteors = new System.Collections.Generic.HashSet<GameObject> ();
+		int hp = Play.Lindomar.HP, hits = 0;
+		string output = Play.Until (() => {
+			meteors.UnionWith (GameObject.FindGameObjectsWithTag ("meteorotag"));
+			return Gosma.transform.position.x < Play.Lindomar.lindomar.x + 35;
+		}, 20);
+		Assert.Equal (4, meteors.Count);
+		Assert.Empty (GameObject.FindGameObjectsWithTag ("Alien"));
+		hits = output.Split ("dano").Length - 1;
+		Assert.True (hits > 0);
+		Assert.Equal (hp - 25 * hits, Play.Lindomar.HP);
+		for (int i = 0; i < 15; i++)
+			output = Play.Then ("key Space;wait 0.25");
+		Assert.Equal (0, Gosma.GetComponent<bossgosmamove> ().vida);
+		Assert.Contains (Player.scene, g => g.name == "explosion(Clone)");
+		Assert.Contains ("explosion", Play.Then ("wait 0.5"));
+		Play.Until (() => Gosma == null, 5);
+		Assert.False (Play.Script<gosmaboss> ("bossgosmaspawn").pauseboss);
+		Play.Then ("wait 5");
+		Assert.NotEmpty (GameObject.FindGameObjectsWithTag ("Alien"));
+	}
+
+	[Fact]
+	public void AMeteorBreaksThorsShield ()
+	{
+		GosmaComes ("thorbonus");
+		int hp = Play.Lindomar.HP;
+		string output = Play.Until (() => !Play.Hitbox.thor, 10);
+		Assert.Contains ("thorshieldexplode", output);
+		Assert.DoesNotContain ("dano", output);
+		Assert.Equal (hp, Play.Lindomar.HP);
+	}
+}
+
+public class DecorTests
+{
+	[Fact]
+	public void AShipCrossesTheSkyNowAndThen ()
+	{
+		Play.Game ("", () => PlayerPrefs.SetInt ("maxhealth", 300), "en_US.UTF-8", 3);
+		Play.Playing (() => GameObject.FindGameObjectWithTag ("NaveBG") != null, 60);
+		GameObject ship = GameObject.FindGameObjectWithTag ("NaveBG");
+		float x = ship.transform.position.x;
+		Play.Then ("wait 0.5");
+		Assert.True (ship.transform.position.x < x - 50);
+		Assert.NotEqual (Quaternion.identity, ship.transform.rotation);
+		Play.Then ("wait 3");
+		Assert.Null (GameObject.FindGameObjectWithTag ("NaveBG"));
+	}
+
+	[Fact]
+	public void ShadowsFollowAndStatueSmokeTakesTheGodsColour ()
+	{
+		Play.Game ("wait 3");
+		Assert.Equal (Play.Lindomar.lindomar.x - 5, GameObject.Find ("Lindosombra").transform.position.x, 1);
+		Assert.Same (Play.Picture ("Lindomarsprite"), Play.Picture ("Lindosombra"));
+		Assert.Equal (Color.black, GameObject.Find ("Lindosombra").renderer.material.color);
+		Color[] colours = { new Color (1, 0.62352943f, 0.21960784f, 0), new Color (0.8745098f, 0.007843138f, 0.007843138f, 0), new Color (0.105882354f, 0.85882354f, 0.1764706f, 0), new Color (0.14117648f, 0.52156866f, 0.9647059f, 0), new Color (0.9490196f, 0.9490196f, 0.9490196f, 0) };
+		for (int god = 0; god < 5; god++) {
+			Play.Statue (god);
+			Play.Then ("wait 0.5");
+			Assert.Equal (colours [god], Play.Script<ParticleAnimator> ("smoke").colorAnimation [0]);
+			Assert.True (Play.Script<ParticleEmitter> ("smoke").emit);
+			Assert.Same (Play.Lindomar.texturaestatua [god], Play.Picture ("Estatuasombra"));
+			Assert.Equal (Play.Lindomar.estatua.x, GameObject.Find ("smoke").transform.position.x);
+		}
+	}
+
+	[Fact]
+	public void HealthLabelAndTheGameOverHud ()
+	{
+		Play.Game ("wait 1", () => PlayerPrefs.SetInt ("maxhealth", 300));
+		string[] label = { " ", "X2", "X3" };
+		int[] hp = { 100, 150, 250 };
+		for (int i = 0; i < 3; i++) {
+			Play.Lindomar.HP = hp [i];
+			Play.Then ("wait 0.0167");
+			Assert.Equal (label [i], Play.Script<TextMesh> ("Healthbonusgui").text);
+		}
+		float z = GameObject.Find ("GameoverHUD").transform.position.z;
+		Play.Lindomar.HP = 0;
+		Play.Then ("wait 1");
+		Assert.True (GameObject.Find ("GameoverHUD").transform.position.z < z - 50);
+	}
+}

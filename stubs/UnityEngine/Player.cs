@@ -209,7 +209,11 @@ namespace UnityEngine
 			return t.position + half * side;
 		}
 
-		internal static void Destroy (Object o) { destroying.Add (o); }
+		internal static void Destroy (Object o)
+		{
+			if (o != null)
+				destroying.Add (o);
+		}
 
 		static void Remove (Object o)
 		{
