@@ -136,25 +136,16 @@ namespace UnityEngine
 		public static Shader Find (string name) { return new Shader { name = name }; }
 	}
 
+	// Masks, offsets and scales only matter to drawing, which there is none of.
 	public class Material
 	{
 		public Color color = Color.white;
 		public Texture mainTexture;
 		public Shader shader;
-		internal Dictionary<string, Texture> textures = new Dictionary<string, Texture> ();
-		internal Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2> (), scales = new Dictionary<string, Vector2> ();
-		public void SetTexture (string propertyName, Texture texture) { textures [propertyName] = texture; }
-		public void SetTextureOffset (string propertyName, Vector2 offset) { offsets [propertyName] = offset; }
-		public void SetTextureScale (string propertyName, Vector2 scale) { scales [propertyName] = scale; }
-
-		internal Material Copy ()
-		{
-			Material copy = (Material)MemberwiseClone ();
-			copy.textures = new Dictionary<string, Texture> (textures);
-			copy.offsets = new Dictionary<string, Vector2> (offsets);
-			copy.scales = new Dictionary<string, Vector2> (scales);
-			return copy;
-		}
+		public void SetTexture (string propertyName, Texture texture) { }
+		public void SetTextureOffset (string propertyName, Vector2 offset) { }
+		public void SetTextureScale (string propertyName, Vector2 scale) { }
+		internal Material Copy () { return (Material)MemberwiseClone (); }
 	}
 
 	public class Renderer : Component
