@@ -35,7 +35,7 @@ namespace UnityEngine
 
 		public static void Print (string line) { (output ?? Console.Out).WriteLine (line); }
 
-		public static IEnumerable<GameObject> Active () { return scene.Where (g => g.activeInHierarchy).ToList (); }
+		internal static IEnumerable<GameObject> Active () { return scene.Where (g => g.activeInHierarchy); }
 
 		// Objects that the scripts only copy: out of the level, they get no messages.
 		public static void Prefab (GameObject prefab) { scene.Remove (prefab); }
