@@ -33,7 +33,7 @@ public class MenuTests
 	{
 		string output = Play.Run ("click Options;click tutoactive", () => PlayerPrefs.SetInt ("tutorialcheck", 1));
 		Assert.Contains ("sounds=coletavel", output);
-		Assert.Equal (0, PlayerPrefs.GetInt ("tutorialcheck", -1) + 1);
+		Assert.Equal (-1, PlayerPrefs.GetInt ("tutorialcheck", -1));
 	}
 
 	[Fact]
