@@ -35,6 +35,11 @@ public class GameTests
 		Assert.Contains ("Barril active=false", output);
 		Assert.True (GameObject.Find ("backgroundimage").transform.position.x < background);
 		Assert.True (Play.Lindomar.gamespeed > speed + 6 && Play.Lindomar.score > score + 150);
+		// The decor comes in at 160 while no obstacle is near.
+		Play.Game ("");
+		Play.Until (() => GameObject.Find ("Elementos").transform.position.x > 0);
+		Assert.Equal (-500, ObstacleTests.Obstacle.obstaculos.x);
+		Assert.Equal (160, GameObject.Find ("Elementos").transform.position.x);
 	}
 
 	[Fact]
@@ -207,12 +212,12 @@ public class ObstacleTests
 	[Fact]
 	public void HoleSwallowsUnlessJumpedOver ()
 	{
-		Comes (1, 0);
+		Comes (10, 0);
 		Play.Until (() => Ahead < 25);
 		Play.Then ("key UpArrow");
 		Play.Until (() => Ahead < -30, 3);
 		Assert.True (Play.Lindomar.HP > 0);
-		Comes (1, 0);
+		Comes (10, 0);
 		Assert.DoesNotContain ("impacto", Dies ());
 		Play.Then ("wait 0.5");
 		Assert.True (Play.Lindomar.lindomar.z < -870);
@@ -221,7 +226,7 @@ public class ObstacleTests
 	[Fact]
 	public void SmallWallKillsAndShakesTheCamera ()
 	{
-		Comes (4, 1);
+		Comes (5, 1);
 		Assert.Contains ("impacto", Dies ());
 		Assert.NotEqual (-106.0086f, GameObject.Find ("Main Camera").transform.position.x);
 		Play.Then ("wait 0.5");
@@ -264,7 +269,7 @@ public class RunEndTests
 	[Fact]
 	public void FirstHintsStopTheGameUntilTappedOnceEach ()
 	{
-		Play.Run ("seed 1;load 2;wait 0.1", () => { PlayerPrefs.SetInt ("tutorialcheck", 1); PlayerPrefs.SetInt ("maxhealth", 300); });
+		Play.Run ("seed 46;load 2;wait 0.1", () => { PlayerPrefs.SetInt ("tutorialcheck", 1); PlayerPrefs.SetInt ("maxhealth", 300); });
 		Play.Until (() => Play.Lindomar.pause);
 		Assert.Equal ("plattutorial(Clone)", Hint.name);
 		Assert.Equal (4, PlayerPrefs.GetInt ("plataformatutorial"));
@@ -298,7 +303,7 @@ public class RunEndTests
 	[Fact]
 	public void GameOverPaysGoldSavesTheHiscoreAndPlaysAgain ()
 	{
-		Play.Game ("", null, "en_US.UTF-8", 1);
+		Play.Game ("", null, "en_US.UTF-8", 3);
 		Play.Until (() => Play.Lindomar.HP == 25);
 		Play.Lindomar.score = 40000;
 		string output = Play.Until (() => Play.Lindomar.gameover);

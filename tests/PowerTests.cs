@@ -215,7 +215,7 @@ public class BossTests
 		LaserAlienFires (6, "none");
 		Assert.Equal (0, Play.Lindomar.HP);
 		Assert.False (Play.Lindomar.mortoporplataforma);
-		string output = LaserAlienFires (15, "thorbonus");
+		string output = LaserAlienFires (11, "thorbonus");
 		Assert.Contains ("sounds=thorshieldexplode", output);
 		Assert.True (Play.Lindomar.HP > 200);
 	}
@@ -225,7 +225,7 @@ public class BossTests
 	// At a score between 100000 and 500000 the gosma boss comes, and new aliens stop.
 	static void GosmaComes (string bonus)
 	{
-		Play.Game ("wait 3", () => { PlayerPrefs.SetInt ("maxhealth", 300); PlayerPrefs.SetInt (bonus, 1); }, "en_US.UTF-8", 3);
+		Play.Game ("wait 3", () => { PlayerPrefs.SetInt ("maxhealth", 300); PlayerPrefs.SetInt (bonus, 1); }, "en_US.UTF-8", 1);
 		Play.Lindomar.score = 500000;
 		Play.Until (() => Gosma != null, 1);
 		Assert.True (Play.Script<gosmaboss> ("bossgosmaspawn").pauseboss);

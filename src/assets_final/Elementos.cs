@@ -45,8 +45,8 @@ public class Elementos : MonoBehaviour {
                         gameObject.renderer.material.mainTexture = elementosprite[randomel];
                         renderer.material.SetTexture("_Mask", alpha[randomel]);
                         elementos.x = 160;
-                        if (elementos.x - Plataforma.obstaculos.x < 40) {elementos.x = 240;}
-                        if (Plataforma.obstaculos.x - elementos.x < 40) {elementos.x = 240;}
+                        if (elementos.x >= Plataforma.obstaculos.x && elementos.x - Plataforma.obstaculos.x < 40) {elementos.x = 240;}
+                        if (Plataforma.obstaculos.x > elementos.x && Plataforma.obstaculos.x - elementos.x < 40) {elementos.x = 240;}
                         if (randomel == 0) {elementoscale.x = 4.5f; elementoscale.z = 2.7f; elementos.z = -848.4982f; elementonatela = true;}
                         if (randomel == 1) {elementoscale.x = 4.0f; elementoscale.z = 1.5f; elementos.z = -842f; elementonatela = true;}
                         if (randomel == 2) {elementoscale.x = 4.9f; elementoscale.z = 2f; elementos.z = -842f; elementonatela = true;}
