@@ -62,13 +62,22 @@ public class MenuTests
 	[Fact]
 	public void FacebookYesGivesFiftyGoldOnceAndNoCloses ()
 	{
-		string output = Play.Run ("click Facebookyes;wait 1.1;click ScreenFBGold;click ScreenFBGold", () => PlayerPrefs.SetInt ("gold", 10));
-		Assert.Contains ("OpenURL: fb://profile/000000000000000\nOpenURL: https://www.facebook.com/examplestudiopage", output.Replace ("\r", ""));
+		string output = Play.Run ("click Facebookyes", () => PlayerPrefs.SetInt ("gold", 10));
+		Assert.Contains ("OpenURL: fb://profile/000000000000000", output);
+		Assert.DoesNotContain ("https://", output);
+		output = Play.Then ("wait 1.1;click ScreenFBGold;click ScreenFBGold");
+		Assert.Contains ("OpenURL: https://www.facebook.com/examplestudiopage", output);
 		Assert.Contains ("nothing to click ScreenFBGold", output);
 		Assert.Equal (60, PlayerPrefs.GetInt ("gold"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("facebookfree"));
 		Assert.True (Play.Checked ("shopfb"));
 		Assert.Contains ("nothing to show Facebookyes", Play.Run ("click Facebookno;show Facebookyes"));
+		// When the Facebook app opens, the game is paused: no web page after it.
+		output = Play.Run ("click Facebookyes");
+		typeof (Facebookyes).GetMethod ("OnApplicationPause", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke (Play.Script<Facebookyes> ("Facebookyes"), new object[] { true });
+		output += Play.Then ("wait 1.1");
+		Assert.DoesNotContain ("https://", output);
+		Assert.NotNull (GameObject.Find ("ScreenFBGold(Clone)"));
 	}
 
 	[Fact]

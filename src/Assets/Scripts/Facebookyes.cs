@@ -9,6 +9,7 @@ public class Facebookyes : MonoBehaviour {
 
 	float timer;
 	bool timerbool;
+	bool leftapp;
 
 	// Use this for initialization
 	void Start () {
@@ -23,12 +24,13 @@ public class Facebookyes : MonoBehaviour {
 	//Functions
 		void OpenFacebookPage ()
 	{
-	float startingTime = Time.timeSinceLevelLoad;
 		Application.OpenURL("fb://profile/000000000000000");
-		if(((Time.timeSinceLevelLoad - startingTime) <= 1.0f)) {
-			Application.OpenURL("https://www.facebook.com/examplestudiopage");
-			}
 	}	
+
+	// The Facebook app took over: no web page after it.
+	void OnApplicationPause (bool paused){
+		leftapp = leftapp || paused;
+	}
 
 	void OnMouseDown(){
 		timerbool = true;
@@ -42,6 +44,9 @@ public class Facebookyes : MonoBehaviour {
 
 		if (timer > 1.0f) {
 			timerbool = false;
+			if (!leftapp) {
+				Application.OpenURL("https://www.facebook.com/examplestudiopage");
+			}
 				screen2 = (GameObject)Instantiate (screengold, screengold.transform.position, screengold.transform.rotation);
 				Destroy(this.gameObject);
 				}
