@@ -143,6 +143,9 @@ public class MenuTests
 		Play.Run ("click Shop;click pts24up;click Confirmpurchase", () => { PlayerPrefs.SetInt ("gold", 30000); PlayerPrefs.SetInt ("pts12up", 1); });
 		Assert.Equal (5000, PlayerPrefs.GetInt ("gold"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("pts24up"));
+		Play.Run ("click Shop;click pts12up;click Confirmpurchase;click pts24up;click Confirmpurchase", () => PlayerPrefs.SetInt ("gold", 26000));
+		Assert.Equal (0, PlayerPrefs.GetInt ("gold"));
+		Assert.Equal (1, PlayerPrefs.GetInt ("pts24up"));
 	}
 
 	[Fact]
@@ -158,6 +161,14 @@ public class MenuTests
 		Play.Run ("click Shop;click Dinoup;click Confirmpurchase", () => { PlayerPrefs.SetInt ("dinobuy", 1); PlayerPrefs.SetInt ("lhamaup", 1); });
 		Assert.Equal (1, PlayerPrefs.GetInt ("dinoup"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("lhamaup"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("gold"));
+		// Bought in this visit, each is chosen again for free.
+		Play.Run ("click Shop;click Dinoup;click Confirmpurchase;click lhamaup;click Confirmpurchase;click thorhammerup;click Confirmpurchase;click Dinoup;click Confirmpurchase", () => { PlayerPrefs.SetInt ("gold", 8750); PlayerPrefs.SetFloat ("scoremaxsave", 200000); });
+		Assert.Equal (1, PlayerPrefs.GetInt ("dinoup"));
+		Play.Then ("click lhamaup;click Confirmpurchase");
+		Assert.Equal (1, PlayerPrefs.GetInt ("lhamaup"));
+		Play.Then ("click thorhammerup;click Confirmpurchase");
+		Assert.Equal (1, PlayerPrefs.GetInt ("thorhammerup"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("gold"));
 	}
 

@@ -760,6 +760,7 @@ public class Upgradesscroll : MonoBehaviour
 
 		if (confirmobj.tag == "pts24up") {
 			goldupgrade = gold;
+			pts12check = PlayerPrefs.GetInt ("pts12up");
 			if (goldupgrade >= 25000 && pts12check == 1) {
 				cameraz.audio.PlayOneShot (moneysound);
 				PlayerPrefs.SetInt ("gold", goldupgrade - 25000);
@@ -776,6 +777,7 @@ public class Upgradesscroll : MonoBehaviour
 
 		if (confirmobj.tag == "thorhammerup") {
 			goldupgrade = gold;
+			hammerbuy = PlayerPrefs.GetInt ("thorhammerbuy");
 			if (hammerbuy != 1) {
 				if (goldupgrade >= 8000) {
 					cameraz.audio.PlayOneShot (moneysound);
@@ -873,6 +875,7 @@ public class Upgradesscroll : MonoBehaviour
 		
 		if (confirmobj.tag == "Dinoup") {
 			goldupgrade = gold;
+			dinobuy = PlayerPrefs.GetInt ("dinobuy");
 			if (dinobuy != 1) {
 				if (goldupgrade >= 250 && dinofloat >= 100000f) {
 					cameraz.audio.PlayOneShot (moneysound);
@@ -906,6 +909,7 @@ public class Upgradesscroll : MonoBehaviour
 		
 		if (confirmobj.tag == "lhamaup") {
 			goldupgrade = gold;
+			lhamabuy = PlayerPrefs.GetInt ("lhamabuy");
 			if (lhamabuy != 1) {
 				if (goldupgrade >= 500 && lhamafloat >= 200000f) {
 					cameraz.audio.PlayOneShot (moneysound);
