@@ -200,8 +200,11 @@ public class MenuTests
 	{
 		Unibill.Store.paid = true;
 		try {
-			string output = Play.Run ("click Shop;click gold2d;click Confirmpurchase;click shopremoveads;click Confirmpurchase", () => PlayerPrefs.SetInt ("gold", 5));
+			// The menu loaded again: the first one's shop no longer takes the purchase too.
+			string output = Play.Run ("load 1;click Shop;click gold2d;click Confirmpurchase;click shopremoveads;click Confirmpurchase", () => PlayerPrefs.SetInt ("gold", 5));
 			Assert.Contains ("sounds=moneysound", output);
+			Assert.DoesNotContain ("moneysound,moneysound", output);
+			Assert.Single (output.Split ('\n'), l => l.StartsWith ("Debug.Log: Purchase OK: com.velberia.alerush.500gold"));
 			Assert.Contains ("Ad: banner hidden", output);
 			Assert.Equal (505, PlayerPrefs.GetInt ("gold"));
 			Assert.Equal (1, PlayerPrefs.GetInt ("removeads"));

@@ -371,6 +371,13 @@ public class Upgradesscroll : MonoBehaviour
 		Debug.Log ("Purchase failed: " + item.Id);
 	}
 
+	void OnDestroy ()
+	{
+		Unibiller.onBillerReady -= onBillerReady;
+		Unibiller.onTransactionsRestored -= onTransactionsRestored;
+		Unibiller.onPurchaseComplete -= onPurchased;
+	}
+
 	void OnMouseDown ()
 	{
 		if (confirmpurchase.transform.position.y < 0) {

@@ -233,6 +233,7 @@ namespace UnityEngine
 
 		static void Forget (GameObject g)
 		{
+			SendAll (g, "OnDestroy");
 			g.destroyed = true;
 			foreach (Component c in g.components)
 				c.destroyed = true;

@@ -48,6 +48,12 @@ public class Unibillbeerstarter : MonoBehaviour {
       void onFailed(PurchasableItem item) {
           Debug.Log("Purchase failed: " + item.Id);
       }
+
+	void OnDestroy () {
+		Unibiller.onBillerReady -= onBillerReady;
+		Unibiller.onTransactionsRestored -= onTransactionsRestored;
+		Unibiller.onPurchaseComplete -= onPurchased;
+	}
 	
 	// Update is called once per frame
 	void Update () {
