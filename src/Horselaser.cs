@@ -34,7 +34,7 @@ public class Horselaser : MonoBehaviour {
 				Alienscript = GameObject.Find("Alienbigman");
 				Alienbigtreme Alienbigtremescript = (Alienbigtreme)Alienscript.GetComponent(typeof(Alienbigtreme));
 				Alienmovement Alienmovementscript = (Alienmovement)Alienscript.GetComponent (typeof(Alienmovement));
-				GameObject Tamanhotreme = (GameObject)Instantiate(Alienmovementscript.pontuacaoprefab,Alienbigtremescript.alienbig,Quaternion.Euler(0,180,0));
+				Instantiate(Alienmovementscript.pontuacaoprefab,Alienbigtremescript.alienbig,Quaternion.Euler(0,180,0));
 				Alienbigtremescript.starttremevida = false;
 				Alienbigtremescript.tremevidaesquerda = false;
 				Alienbigtremescript.tremevidadireita = true;

@@ -418,8 +418,7 @@ Playagain.z = -811f;
 				blockads = true;
 				tutspeedbackup = gamespeed;
 				pause = true;
-				GameObject obsclone;
-				obsclone = (GameObject)Instantiate (plattutorial, plattutorial.transform.position, plattutorial.transform.rotation);
+				Instantiate (plattutorial, plattutorial.transform.position, plattutorial.transform.rotation);
 				PlayerPrefs.SetInt ("plataformatutorial", 4);
 			}
 		}
@@ -429,8 +428,7 @@ Playagain.z = -811f;
 				blockads = true;
 				tutspeedbackup = gamespeed;
 				pause = true;
-				GameObject estclone;
-				estclone = (GameObject)Instantiate (esttutorial, esttutorial.transform.position, esttutorial.transform.rotation);
+				Instantiate (esttutorial, esttutorial.transform.position, esttutorial.transform.rotation);
 				PlayerPrefs.SetInt ("estatuatutorial", 6);
 			}
 		}
@@ -440,8 +438,7 @@ Playagain.z = -811f;
 				blockads = true;
 				tutspeedbackup = gamespeed;
 				pause = true;
-				GameObject colclone;
-				colclone = (GameObject)Instantiate (colettutprefab, colettutprefab.transform.position, colettutprefab.transform.rotation);
+				Instantiate (colettutprefab, colettutprefab.transform.position, colettutprefab.transform.rotation);
 				PlayerPrefs.SetInt ("coletaveltutorial", 3);
 			}
 		}
@@ -451,8 +448,7 @@ Playagain.z = -811f;
 				blockads = true;
 				tutspeedbackup = gamespeed;
 				pause = true;
-				GameObject rageclone;
-				rageclone = (GameObject)Instantiate (ragetutorialp, ragetutorialp.transform.position, ragetutorialp.transform.rotation);
+				Instantiate (ragetutorialp, ragetutorialp.transform.position, ragetutorialp.transform.rotation);
 				PlayerPrefs.SetInt ("ragetutorial", 1);
 			}
 		}

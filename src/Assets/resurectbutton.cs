@@ -30,8 +30,7 @@ void OnMouseDown ()
 {
 	Plataforma.obstaculos.x = -405f;
 		timer = true;
-		GameObject Sawcopy;
-		Sawcopy = (GameObject)Instantiate (reliquia, new Vector3(-105.031f,-653f,-836.2591f), reliquia.transform.rotation);
+		Instantiate (reliquia, new Vector3(-105.031f,-653f,-836.2591f), reliquia.transform.rotation);
 				
 				LindomarMovement.lindomarsprite.audio.PlayOneShot(gank);
 
@@ -53,8 +52,7 @@ void OnMouseDown ()
 	
 			LindomarMovement.ground = -859.674f;
 			LindomarMovement.lindomar.z = -859.674f;
-			GameObject lasercopy;
-			lasercopy = (GameObject)Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1, LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
+			Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1, LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
 			LindomarMovement.lindomarsprite.audio.PlayOneShot(coletavel);
 			LindomarMovement.Matartodososaliensdatela();
 			LindomarMovement.Lindoscale.x = 2;

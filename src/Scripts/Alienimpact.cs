@@ -39,7 +39,7 @@ public class Alienimpact : MonoBehaviour
 				} else {
 
 					if(Hitboxdetection.contador > 3){
-					GameObject scorepopupexplosion = (GameObject)Instantiate (Hitboxdetection.coletavelexplosionprefab, new Vector3 (Hitboxdetection.scorebox.transform.position.x, -654.8f, Hitboxdetection.scorebox.transform.position.z), new Quaternion (0, 0, 0, 0));
+					Instantiate (Hitboxdetection.coletavelexplosionprefab, new Vector3 (Hitboxdetection.scorebox.transform.position.x, -654.8f, Hitboxdetection.scorebox.transform.position.z), new Quaternion (0, 0, 0, 0));
 					}
 					Hitboxdetection.contador = 0;
 

@@ -68,7 +68,7 @@ public class Alienmovement : MonoBehaviour
 	public void Mataralien (GameObject target, bool showpoints)
 	{
 		if (showpoints) {
-			GameObject scorepopup = (GameObject)Instantiate (pontuacaoprefab, target.transform.position, Quaternion.Euler(0,180,0));
+			Instantiate (pontuacaoprefab, target.transform.position, Quaternion.Euler(0,180,0));
 				}
 
 		if (target.tag == "Alienbig") {

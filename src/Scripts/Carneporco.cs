@@ -23,7 +23,7 @@ public class Carneporco : MonoBehaviour
 				
 				
 				LindomarMovement.HP = LindomarMovement.HP + 25;
-				GameObject Coletavelexplosion = (GameObject)Instantiate (coletavelexplosionprefab, gameObject.transform.position, gameObject.transform.rotation);
+				Instantiate (coletavelexplosionprefab, gameObject.transform.position, gameObject.transform.rotation);
 				LindomarMovement.lindomarsprite.audio.PlayOneShot(coletavel);
 				LindomarMovement.coletavel.z = -900;
 				
@@ -33,7 +33,7 @@ public class Carneporco : MonoBehaviour
 				
 				
 				LindomarMovement.HP = LindomarMovement.HP + 50;
-				GameObject Coletavelexplosion = (GameObject)Instantiate (coletavelexplosionprefab, gameObject.transform.position, gameObject.transform.rotation);
+				Instantiate (coletavelexplosionprefab, gameObject.transform.position, gameObject.transform.rotation);
 				LindomarMovement.lindomarsprite.audio.PlayOneShot(coletavel);
 
 				if(LindomarMovement.HP > LindomarMovement.maxhealth && !Energybarpower.begin){

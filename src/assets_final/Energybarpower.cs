@@ -132,8 +132,8 @@ public class Energybarpower : MonoBehaviour {
                 if (random == 3){
                 LindomarMovement.lindomarsprite.audio.PlayOneShot(stomp);
                 Thorult.thorultobj.SetActive(false);
-                GameObject newshockwave = (GameObject)Instantiate(thorultexplosion, new Vector3(LindomarMovement.lindomar.x - 1.2f, thorultexplosion.transform.position.y, thorultexplosion.transform.position.z), thorultexplosion.transform.rotation);
-                GameObject whitescore = (GameObject)Instantiate(whiteshit, whiteshit.transform.position, whiteshit.transform.rotation);
+                Instantiate(thorultexplosion, new Vector3(LindomarMovement.lindomar.x - 1.2f, thorultexplosion.transform.position.y, thorultexplosion.transform.position.z), thorultexplosion.transform.rotation);
+                Instantiate(whiteshit, whiteshit.transform.position, whiteshit.transform.rotation);
                 if (ragecheck == 1) {LindomarMovement.score += 120000;}
                     if (ragecheck != 1) {LindomarMovement.score += 80000;}
             }
@@ -180,7 +180,7 @@ public class Energybarpower : MonoBehaviour {
 		    }
 
 	        if (random == 1 && Hitboxdetection.energy == 26 && timer == false){
-            GameObject newshockwave = (GameObject)Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1,LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
+            Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1,LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
             LindomarMovement.lindomarsprite.audio.PlayOneShot(Carneporco.coletavel);
             Dinoanimation.dinoobject.SetActive(true);
                 if (ragecheck != 1) {velocidadeespecial = 0.15f;}
@@ -199,9 +199,9 @@ public class Energybarpower : MonoBehaviour {
 	        }
 	        if (random == 2 && Hitboxdetection.energy == 26 && timer == false){
             bigalien = true;
-            GameObject newshockwave = (GameObject)Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1,LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
+            Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1,LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
             GameObject newalien = (GameObject)Instantiate(LindomarMovement.Alientesteprefab, new Vector3(-70.9408f, -691.8f, -842.2172f), LindomarMovement.alienspawnpoint.transform.rotation);
-            GameObject newtap = (GameObject)Instantiate(horsetap, horsetap.transform.position, horsetap.transform.rotation);
+            Instantiate(horsetap, horsetap.transform.position, horsetap.transform.rotation);
 		    newalien.gameObject.tag = "Alienbig";
 		    newalien.gameObject.name = "Alienbigman";
 		    newalien.gameObject.AddComponent("Alienbigtreme");
@@ -236,7 +236,7 @@ public class Energybarpower : MonoBehaviour {
                 LindomarMovement.jumpspeed = 250;
                 bigalien = true;
 
-                GameObject newshockwave = (GameObject)Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1,LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
+                Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1,LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
                 GameObject newalien = (GameObject)Instantiate(LindomarMovement.Alientesteprefab, new Vector3(LindomarMovement.lindomar.x + 40f, -691.8f, -842.2172f), LindomarMovement.alienspawnpoint.transform.rotation);
 		        newalien.gameObject.tag = "Alienbig";
 		        newalien.gameObject.name = "Alienbigman";
@@ -289,7 +289,7 @@ public class Energybarpower : MonoBehaviour {
             if (Hitboxdetection.energy > 1){
                 diminuirsprite();}
             else {ativenergy = false;
-                        if (random == 1 || random == 2) { GameObject newshockwave = (GameObject)Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1,LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
+                        if (random == 1 || random == 2) { Instantiate(coletavelexplosion, new Vector3(LindomarMovement.lindomarsprite.transform.position.x, LindomarMovement.lindomarsprite.transform.position.y + 1,LindomarMovement.lindomarsprite.transform.position.z), LindomarMovement.lindomarsprite.transform.rotation);
                             Dinoanimation.dinoobject.SetActive(false);
                             Horseanimation.dinoobject.SetActive(false);
                         }

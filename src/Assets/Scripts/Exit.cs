@@ -8,8 +8,7 @@ public class Exit : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		string psAsString = Application.systemLanguage.ToString();
-		if (psAsString == "Portuguese") {
+		if (Application.systemLanguage.ToString() == "Portuguese") {
 						this.gameObject.renderer.material.mainTexture = ptbr;
 				}
 	}

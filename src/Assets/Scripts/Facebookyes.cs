@@ -5,7 +5,6 @@ public class Facebookyes : MonoBehaviour {
 	//Variables
 	public GameObject screengold;
 	public Texture2D ptbr;
-	private GameObject screen2;
 
 	float timer;
 	bool timerbool;
@@ -13,8 +12,7 @@ public class Facebookyes : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		string psAsString = Application.systemLanguage.ToString();
-		if (psAsString == "Portuguese") {
+		if (Application.systemLanguage.ToString() == "Portuguese") {
 			this.gameObject.renderer.material.mainTexture = ptbr;
 		}
 
@@ -47,7 +45,7 @@ public class Facebookyes : MonoBehaviour {
 			if (!leftapp) {
 				Application.OpenURL("https://www.facebook.com/examplestudiopage");
 			}
-				screen2 = (GameObject)Instantiate (screengold, screengold.transform.position, screengold.transform.rotation);
+				Instantiate (screengold, screengold.transform.position, screengold.transform.rotation);
 				Destroy(this.gameObject);
 				}
 

@@ -355,7 +355,7 @@ public class Hitboxdetection : MonoBehaviour
 					if(contador == 4 || contador == 8 || contador == 12 || contador == 16){
 						if(contadorparticle == true){
 				//instanciar aqui
-				GameObject particula = (GameObject)Instantiate(coletavelexplosionprefab, new Vector3(scorebox.transform.position.x, -654.8f+0, scorebox.transform.position.z), new Quaternion(0,0,0,0));
+				Instantiate(coletavelexplosionprefab, new Vector3(scorebox.transform.position.x, -654.8f, scorebox.transform.position.z), new Quaternion(0,0,0,0));
 						contadorparticle = false;
 						}
 				}

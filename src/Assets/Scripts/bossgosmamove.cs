@@ -212,15 +212,13 @@ public class bossgosmamove : MonoBehaviour
 		
 		if(tacameteoro == true)
 		{
-			GameObject meteoroPrefab = meteoro;
-			
 			Vector3 position = new Vector3(this.transform.position.x + 50 , this.transform.position.y + 10, this.transform.position.z + randZ);
 			Quaternion rotation = Quaternion.Euler(90, 0, 0); 
 			
 			
 			meteoro.transform.rotation = rotation;
 			
-			GameObject enchanted = (GameObject)Instantiate(meteoroPrefab, position, rotation);
+			GameObject enchanted = (GameObject)Instantiate(meteoro, position, rotation);
 			enchanted.tag = "meteorotag";
 			tacameteoro = false;
 		}
@@ -290,13 +288,11 @@ public class bossgosmamove : MonoBehaviour
 				Rz = Random.Range(-20f,25f);
 				rotexplode = Random.Range(-90f,90f);
 				
-				GameObject enchanted = explosion;
-				
 				Vector3 position = new Vector3(this.transform.position.x + Rx, this.transform.position.y + 5f, this.transform.position.z + Rz);
 				Quaternion rotation = Quaternion.Euler(90, rotexplode, 0);
 				explosion.transform.rotation = rotation;
 			
-				GameObject enchanted2 = (GameObject)Instantiate(enchanted, position, rotation);
+				Instantiate(explosion, position, rotation);
 				
 				timerexplode = 0;
 			}

@@ -58,14 +58,12 @@ public class gosmaboss : MonoBehaviour
 
 	if(stop == 1)
 		{
-			GameObject gosmaobjPrefab = gosmaobj;
-		
 			Vector3 position = new Vector3(target.transform.position.x, target.transform.position.y, target.transform.position.z);
 			Quaternion rotation = Quaternion.Euler(90, 0, 0); 
 			
 			gosmaobj.transform.rotation = rotation;
 			
-			GameObject gosma = (GameObject)Instantiate(gosmaobjPrefab, position, rotation);
+			GameObject gosma = (GameObject)Instantiate(gosmaobj, position, rotation);
 			gosma.tag = "gosmatag";
 		
 			stop = 0;

@@ -75,7 +75,7 @@ public class meteormove : MonoBehaviour
 		
 			if(som == true)
 			{
-				GameObject enchanted2 = (GameObject)Instantiate(explosion, gameObject.transform.position, gameObject.transform.rotation);
+				Instantiate(explosion, gameObject.transform.position, gameObject.transform.rotation);
 				
 				LindomarMovement.lindomarsprite.audio.PlayOneShot(tiny);
 				som = false;
