@@ -58,7 +58,7 @@ public class Horselaser : MonoBehaviour {
 		float sizeX = 1f / colCount;
     	float sizeY = 1f / rowCount;
     	var size = new Vector2(sizeX,sizeY);
-		var sizee = new Vector2(sizeX/10,sizeY/10);
+		var scale = new Vector2(sizeX/10,sizeY/10);
     
     	int u = index % colCount;
     	int v = index / colCount;
@@ -68,7 +68,7 @@ public class Horselaser : MonoBehaviour {
     	var offset = new Vector2(offsetX, offsetY);
  
     	renderer.material.SetTextureOffset ("_MainTex",offset);
-		renderer.material.SetTextureScale ("_MainTex", sizee);
+		renderer.material.SetTextureScale ("_MainTex", scale);
 
 	}
 

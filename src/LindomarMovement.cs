@@ -1041,7 +1041,7 @@ PlayerPrefs.SetInt ("ratefoi", 1);
 		float sizeY = 1.0f / rowCount;
 		Vector2 size =  new Vector2(sizeX, sizeY);
 		
-		Vector2 split =  new Vector2(sizeX / 10f, sizeY / 10f);
+		Vector2 scale =  new Vector2(sizeX / 10f, sizeY / 10f);
 		
 		// Split into horizontal and vertical index
 		var uIndex = index % colCount;
@@ -1054,7 +1054,7 @@ PlayerPrefs.SetInt ("ratefoi", 1);
 		Vector2 offset = new Vector2(offsetX, offsetY);
 		
 		renderer.material.SetTextureOffset ("_MainTex", offset);
-		renderer.material.SetTextureScale("_MainTex", split);
+		renderer.material.SetTextureScale("_MainTex", scale);
 	}
 	
 }

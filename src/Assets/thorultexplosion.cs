@@ -42,7 +42,7 @@ private float framerate;
 
 				// Size of every tile
 				Vector2 size = new Vector2 (1.0f / colCount, 1.0f / rowCount);
-				Vector2 si = new Vector2 (1.0f / colCount / 10, 1.0f / rowCount / 10);
+				Vector2 scale = new Vector2 (1.0f / colCount / 10, 1.0f / rowCount / 10);
 		
 				// split into horizontal and vertical index
 				int uIndex = index % colCount;
@@ -55,9 +55,9 @@ private float framerate;
 				Vector2 offset = new Vector2 (offsetx, offsety);
 		
 				renderer.material.SetTextureOffset ("_MainTex", offset);
-				renderer.material.SetTextureScale ("_MainTex", si);
+				renderer.material.SetTextureScale ("_MainTex", scale);
 				renderer.material.SetTextureOffset ("_Mask", offset);
-				renderer.material.SetTextureScale ("_Mask", si);
+				renderer.material.SetTextureScale ("_Mask", scale);
 
 		}
 }

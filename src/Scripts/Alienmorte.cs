@@ -24,10 +24,10 @@ public class Alienmorte : MonoBehaviour
 			float spriteHeight = 1f / 2;
 			Vector2 spriteSize = new Vector2 (spriteWidth, spriteHeight);
 
-			int colCount = index % 7;
-			int rowCount = index / 7;
-			float spriteX = colCount * spriteSize.x;
-			float spriteY = 1f - spriteSize.y - rowCount * spriteSize.y;
+			int uIndex = index % 7;
+			int vIndex = index / 7;
+			float spriteX = uIndex * spriteSize.x;
+			float spriteY = 1f - spriteSize.y - vIndex * spriteSize.y;
 			Vector2 spriteOffset = new Vector2 (spriteX, spriteY);
 			renderer.material.SetTextureOffset ("_MainTex", spriteOffset);
 			renderer.material.SetTextureScale ("_MainTex", spriteSize);
@@ -46,10 +46,10 @@ public class Alienmorte : MonoBehaviour
 						float spriteHeight = 1f / 2;
 			Vector2 spriteSize = new Vector2 (spriteWidth, spriteHeight);
 
-						int colCount = index % 7;
-						int rowCount = index / 7;
-						float spriteX = colCount * spriteSize.x;
-						float spriteY = 1f - spriteSize.y - rowCount * spriteSize.y;
+						int uIndex = index % 7;
+						int vIndex = index / 7;
+						float spriteX = uIndex * spriteSize.x;
+						float spriteY = 1f - spriteSize.y - vIndex * spriteSize.y;
 						Vector2 spriteOffset = new Vector2 (spriteX, spriteY);
 						renderer.material.SetTextureOffset ("_MainTex", spriteOffset);
 						renderer.material.SetTextureScale ("_MainTex", spriteSize);
@@ -70,10 +70,10 @@ public class Alienmorte : MonoBehaviour
 			float spriteHeight = 1f / 3;
 			Vector2 spriteSize = new Vector2 (spriteWidth, spriteHeight);
 			
-			int colCount = index % 5;
-			int rowCount = index / 5;
-			float spriteX = colCount * spriteSize.x;
-			float spriteY = 1f - spriteSize.y - rowCount * spriteSize.y;
+			int uIndex = index % 5;
+			int vIndex = index / 5;
+			float spriteX = uIndex * spriteSize.x;
+			float spriteY = 1f - spriteSize.y - vIndex * spriteSize.y;
 			Vector2 spriteOffset = new Vector2 (spriteX, spriteY);
 			renderer.material.SetTextureOffset ("_MainTex", spriteOffset);
 			renderer.material.SetTextureScale ("_MainTex", spriteSize);
@@ -114,10 +114,10 @@ public class Alienmorte : MonoBehaviour
 		float spriteHeight = 1f/rowCount;
 		Vector2 spriteSize = new Vector2(spriteWidth,spriteHeight);
 	 
-		int colCount2 = index%colCount;
-		int rowCount2 = index/colCount;
-		float spriteX = colCount2*spriteSize.x;
-		float spriteY = 1f-spriteSize.y-rowCount2*spriteSize.y;
+		int uIndex = index%colCount;
+		int vIndex = index/colCount;
+		float spriteX = uIndex*spriteSize.x;
+		float spriteY = 1f-spriteSize.y-vIndex*spriteSize.y;
 		Vector2 spriteOffset = new Vector2(spriteX,spriteY);
 		renderer.material.SetTextureOffset("_MainTex",spriteOffset);
 		renderer.material.SetTextureScale("_MainTex",spriteSize);

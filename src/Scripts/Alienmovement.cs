@@ -188,13 +188,13 @@ public class Alienmovement : MonoBehaviour
 		    Vector2 spriteSize = new Vector2(spriteWidth,spriteHeight);
 		 
 			// split into horizontal and vertical index
-		    int colCount2 = index%colCount;
-		    int rowCount2 = index/colCount;
+		    int uIndex = index%colCount;
+		    int vIndex = index/colCount;
 		 
 			// build offset
 			// v coordinate is the bottom of the image in opengl so we need to invert.
-		    float spriteX = (colCount2 + colNumber)*spriteSize.x;
-		    float spriteY = 1f-spriteSize.y-(rowCount2  + rowNumber)*spriteSize.y;
+		    float spriteX = (uIndex + colNumber)*spriteSize.x;
+		    float spriteY = 1f-spriteSize.y-(vIndex  + rowNumber)*spriteSize.y;
 		    Vector2 spriteOffset = new Vector2(spriteX,spriteY);
 		   
 		    renderer.material.SetTextureOffset("_MainTex",spriteOffset);
@@ -220,13 +220,13 @@ public class Alienmovement : MonoBehaviour
 			Vector2 spriteSize = new Vector2(spriteWidth,spriteHeight);
 			
 			// split into horizontal and vertical index
-			int colCount2 = index%colCount;
-			int rowCount2 = index/colCount;
+			int uIndex = index%colCount;
+			int vIndex = index/colCount;
 			
 			// build offset
 			// v coordinate is the bottom of the image in opengl so we need to invert.
-			float spriteX = (colCount2 + colNumber)*spriteSize.x;
-			float spriteY = 1f-spriteSize.y-(rowCount2  + rowNumber)*spriteSize.y;
+			float spriteX = (uIndex + colNumber)*spriteSize.x;
+			float spriteY = 1f-spriteSize.y-(vIndex  + rowNumber)*spriteSize.y;
 			Vector2 spriteOffset = new Vector2(spriteX,spriteY);
 			
 			renderer.material.SetTextureOffset("_MainTex",spriteOffset);

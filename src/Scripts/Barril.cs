@@ -62,17 +62,17 @@ public class Barril : MonoBehaviour
 		float spriteWidth = 1f / colCount;
 		float spriteHeight = 1f / rowCount;
 		Vector2 spriteSize = new Vector2 (spriteWidth, spriteHeight);
-		Vector2 spriteSize2 = new Vector2 (spriteWidth/10, spriteHeight/10);
-		int colCount2 = index % colCount;
-		int rowCount2 = index / colCount;
-		float spriteX = colCount2 * spriteSize.x;
-		float spriteY = 1f - spriteSize.y - rowCount2 * spriteSize.y;
+		Vector2 scale = new Vector2 (spriteWidth/10, spriteHeight/10);
+		int uIndex = index % colCount;
+		int vIndex = index / colCount;
+		float spriteX = uIndex * spriteSize.x;
+		float spriteY = 1f - spriteSize.y - vIndex * spriteSize.y;
 		Vector2 spriteOffset = new Vector2 (spriteX, spriteY);
 		renderer.material.SetTextureOffset ("_MainTex", spriteOffset);
-		renderer.material.SetTextureScale ("_MainTex", spriteSize2);
+		renderer.material.SetTextureScale ("_MainTex", scale);
 
 		renderer.material.SetTextureOffset ("_Mask", spriteOffset);
-		renderer.material.SetTextureScale ("_Mask", spriteSize2);
+		renderer.material.SetTextureScale ("_Mask", scale);
 	}
 
 

@@ -32,16 +32,16 @@ public class Thorult : MonoBehaviour {
 		framerate = 0;
 		index++;
 		index = index % (endFrame - startFrame) + startFrame;
-		float size = 1.0f / colCount;
+		float sizex = 1.0f / colCount;
 		float sizey = 1.0f / rowCount;
-		var uvSize = new Vector2(size, sizey);
-		var uvSize2 = new Vector2(size/10, sizey/10);
+		var uvSize = new Vector2(sizex, sizey);
+		var scale = new Vector2(sizex/10, sizey/10);
 		var col = index % colCount;
 		var row = index / colCount;
 		
 		var offset = new Vector2(col * (uvSize.x) , (1.0f - uvSize.y) - row * uvSize.y);
 		renderer.material.SetTextureOffset ("_MainTex", offset); 
-		renderer.material.SetTextureScale ("_MainTex", uvSize2);
+		renderer.material.SetTextureScale ("_MainTex", scale);
 		
 		//Mascara, give edge for animation
 		renderer.material.SetTextureOffset ("_Mask", offset); 

@@ -66,10 +66,10 @@ public class Horseanimation : MonoBehaviour {
 		float sizeX = 1.0f / colCount;
 		float sizeY = 1.0f / rowCount;
 		Vector2 size = new Vector2(sizeX, sizeY);
-		int row = index % colCount;
-		int Hithere = index / colCount;
-		float offsetX = (row) * size.x;
-		float offsetY = (1.0f - size.y) - (Hithere) * size.y;
+		int uIndex = index % colCount;
+		int vIndex = index / colCount;
+		float offsetX = (uIndex) * size.x;
+		float offsetY = (1.0f - size.y) - (vIndex) * size.y;
 		Vector2 offset = new Vector2(offsetX, offsetY);
 		renderer.material.SetTextureOffset ("_MainTex", offset);
 		renderer.material.SetTextureScale ("_MainTex", size);

@@ -187,11 +187,11 @@ public class bossSpawn : MonoBehaviour
 		
 		var scale = new Vector2(size_x / 10, size_y / 10);
 
-		var split = index % colCount;
-		var row = index / colCount;
+		var uIndex = index % colCount;
+		var vIndex = index / colCount;
 		
-		float offset_x = split * size.x;
-		float offset_y = (1.0f - size.y - row * size.y);
+		float offset_x = uIndex * size.x;
+		float offset_y = (1.0f - size.y - vIndex * size.y);
 		var offset = new Vector2(offset_x, offset_y);
 		
 		laser.renderer.material.SetTextureOffset ("_MainTex", offset);
