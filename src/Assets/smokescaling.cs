@@ -13,8 +13,8 @@ private float vel;
 		S.y = 7f;
 		S.z = 0.1f;
 		lindomarscript = GameObject.Find("Lindomarsprite");
-		LindomarMovement teste = (LindomarMovement) lindomarscript.GetComponent(typeof(LindomarMovement));
-		teste.audio.PlayOneShot (explosion);
+		LindomarMovement LindomarMovement = (LindomarMovement) lindomarscript.GetComponent(typeof(LindomarMovement));
+		LindomarMovement.audio.PlayOneShot (explosion);
 }
 	
 	// Update is called once per frame

@@ -14,13 +14,13 @@ public class Alienbigtreme : MonoBehaviour
 	private int vidaspeed;
 	public Vector3 alienbig;
 	private float timervida;
-	private bool herp;
+	private bool setstartx;
 	private float startx;
 
 	// Use this for initialization
 	void Start ()
 	{
-		herp = true;
+		setstartx = true;
 		shader1 = Shader.Find ("==/Alpha Red with color");
 		gameObject.renderer.material.shader = shader1;
 		alienbig = gameObject.transform.position;
@@ -39,16 +39,16 @@ public class Alienbigtreme : MonoBehaviour
 
 		if(starttremevida){
 
-			if(gameObject.tag == "gosmatag" && herp){
+			if(gameObject.tag == "gosmatag" && setstartx){
 				GameObject player = GameObject.Find("Lindomarsprite");
 				LindomarMovement playermovement = (LindomarMovement) player.GetComponent(typeof(LindomarMovement));
 				startx = playermovement.lindomar.x + 34f;
-				herp = false;
+				setstartx = false;
 			}
 
-			if(gameObject.tag != "gosmatag" && herp){
+			if(gameObject.tag != "gosmatag" && setstartx){
 				startx = -70;
-				herp = false;
+				setstartx = false;
 			}
 			tremevida = true;
 			timervida += Time.deltaTime;

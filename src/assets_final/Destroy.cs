@@ -15,9 +15,9 @@ public class Destroy : MonoBehaviour {
 	
         void OnMouseDown(){
 	        lindoscript = GameObject.Find("Lindomarsprite");
-	        LindomarMovement destroy = (LindomarMovement)lindoscript.GetComponent(typeof(LindomarMovement));
-	        destroy.pause = false;
-            destroy.gamespeed = destroy.tutspeedbackup;
+	        LindomarMovement LindomarMovement = (LindomarMovement)lindoscript.GetComponent(typeof(LindomarMovement));
+	        LindomarMovement.pause = false;
+            LindomarMovement.gamespeed = LindomarMovement.tutspeedbackup;
             Destroy (gameObject);
     }
 

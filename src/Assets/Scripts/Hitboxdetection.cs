@@ -203,8 +203,8 @@ public class Hitboxdetection : MonoBehaviour
 		public void endheimdall(){
 			heimdall = false;
 			GameObject[] setasfim = GameObject.FindGameObjectsWithTag("SetaHeimdall");
-			foreach(GameObject seta2 in setasfim){
-				Destroy(seta2);
+			foreach(GameObject seta in setasfim){
+				Destroy(seta);
 			}
 			timerheimdall = 0;
 		}
@@ -539,19 +539,19 @@ public class Hitboxdetection : MonoBehaviour
 								}
 				
 								//destroy all
-								GameObject[] setasbaboseira = GameObject.FindGameObjectsWithTag ("SetaHeimdall");
-								foreach (GameObject setass in setasbaboseira) {
-										Destroy (setass);
+								GameObject[] setas = GameObject.FindGameObjectsWithTag ("SetaHeimdall");
+								foreach (GameObject seta in setas) {
+										Destroy (seta);
 								}
 				
 								//instantiate new
 								GameObject[] aliens = GameObject.FindGameObjectsWithTag ("Alien");
-								foreach (GameObject alienn in aliens) {
-										GameObject setaupping = (GameObject)Instantiate (heimdallseta, new Vector3 (LindomarMovement.HUD2.transform.position.x - 8.4f, -682, alienn.transform.position.z), heimdallseta.transform.rotation);
-										setaupping.gameObject.name = "Seta Heimdall";
-										setaupping.gameObject.tag = "SetaHeimdall";
-										if (alienn.transform.position.x < -35f) {
-												Destroy (setaupping);
+								foreach (GameObject alien in aliens) {
+										GameObject seta = (GameObject)Instantiate (heimdallseta, new Vector3 (LindomarMovement.HUD2.transform.position.x - 8.4f, -682, alien.transform.position.z), heimdallseta.transform.rotation);
+										seta.gameObject.name = "Seta Heimdall";
+										seta.gameObject.tag = "SetaHeimdall";
+										if (alien.transform.position.x < -35f) {
+												Destroy (seta);
 										}
 								}
 								heimdallrefresh = false;
@@ -568,9 +568,9 @@ public class Hitboxdetection : MonoBehaviour
 								timerodin2 = timerodin2 + LindomarMovement.deltatime;
 								if (timerodin2 > 0.75f) {
 										timerodin2 = 0;
-										GameObject corvodobananerista = (GameObject)Instantiate (Corvoprefab, new Vector3 (-188f, -686f, Random.Range (-858f, -820f)), Corvoprefab.transform.rotation);
+										GameObject corvo = (GameObject)Instantiate (Corvoprefab, new Vector3 (-188f, -686f, Random.Range (-858f, -820f)), Corvoprefab.transform.rotation);
 				
-										corvodobananerista.tag = "MainCamera";
+										corvo.tag = "MainCamera";
 								}
 				
 				

@@ -6,15 +6,15 @@ public class NaveBG : MonoBehaviour {
 	Vector3 navebgvector;
 	public LindomarMovement LindomarMovement;
 	float timer;
-	float timerfreyr;
-	int freyrrotation;
+	float timerrotation;
+	int navebgrotation;
 	float movespeed;
 	int i;
 	// Use this for initialization
 	void Start () {
 		timer = 0f;
-		freyrrotation = 0;
-		timerfreyr=0f;
+		navebgrotation = 0;
+		timerrotation=0f;
 		navebgvector = gameObject.transform.position;
 	
 	}
@@ -31,8 +31,8 @@ public class NaveBG : MonoBehaviour {
 				i = Random.Range(0, 3);
 				if(i == 0)
 				{
-					GameObject spawnedfreya = (GameObject)Instantiate(navebg, new Vector3(160,-701.9296f,-810.7678f),navebg.transform.rotation);
-					spawnedfreya.tag = "NaveBG";
+					GameObject newnave = (GameObject)Instantiate(navebg, new Vector3(160,-701.9296f,-810.7678f),navebg.transform.rotation);
+					newnave.tag = "NaveBG";
 				}
 				timer=0f;
 			}
@@ -40,7 +40,7 @@ public class NaveBG : MonoBehaviour {
 		else
 		{
 
-			timerfreyr = timerfreyr + Time.deltaTime;
+			timerrotation = timerrotation + Time.deltaTime;
 			if( LindomarMovement.gamespeed > 0)
 			{
 				movespeed = LindomarMovement.gamespeed;
@@ -52,11 +52,11 @@ public class NaveBG : MonoBehaviour {
 
 			navebgvector.x = navebgvector.x - movespeed*2* Time.deltaTime; 
 			gameObject.transform.position = navebgvector;
-			if(timerfreyr > 0.02f)
+			if(timerrotation > 0.02f)
 			{
-				freyrrotation = freyrrotation+32;
-				gameObject.transform.rotation = Quaternion.Euler(0, freyrrotation, 0);
-				timerfreyr=0f;
+				navebgrotation = navebgrotation+32;
+				gameObject.transform.rotation = Quaternion.Euler(0, navebgrotation, 0);
+				timerrotation=0f;
 			}
 
 			if(gameObject.transform.position.x < -250)

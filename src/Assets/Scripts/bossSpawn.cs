@@ -22,7 +22,7 @@ public class bossSpawn : MonoBehaviour
 	private float velocidade;
 	
 	private bool vai;
-	private bool lol;
+	private bool novoataque;
 	private bool acertar;
 	private bool laservai;
 	bool volta;
@@ -31,7 +31,7 @@ public class bossSpawn : MonoBehaviour
 	{ 
 		SetSpriteAnimation (3, 8, 1, 24, 33);	
 		timer = 0;
-		lol = true;
+		novoataque = true;
 		LindomarMovement.HUD2.transform.position = LindomarMovement.camera.camera.ViewportToWorldPoint(new Vector3(1, 1, 0.1f));
 		alienmov.x = LindomarMovement.HUD2.transform.position.x + 57f;
 		acertar = true;
@@ -114,11 +114,11 @@ public class bossSpawn : MonoBehaviour
 			timer = 0;
 		}
 		
-		if(randomboss == 2 && lol == true && LindomarMovement.pause == false && Tutorialscript.end == true)
+		if(randomboss == 2 && novoataque == true && LindomarMovement.pause == false && Tutorialscript.end == true)
 		{
 			alienmov.z = Random.Range(-861f, -825f);
 			acertar = true;
-			lol = false;
+			novoataque = false;
 			vai = true;
 		}
 		

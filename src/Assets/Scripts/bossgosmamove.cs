@@ -218,8 +218,8 @@ public class bossgosmamove : MonoBehaviour
 			
 			meteoro.transform.rotation = rotation;
 			
-			GameObject enchanted = (GameObject)Instantiate(meteoro, position, rotation);
-			enchanted.tag = "meteorotag";
+			GameObject newmeteoro = (GameObject)Instantiate(meteoro, position, rotation);
+			newmeteoro.tag = "meteorotag";
 			tacameteoro = false;
 		}
 		
