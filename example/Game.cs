@@ -190,8 +190,8 @@ public static class Game
 		back.Tutorialscript = tutorialscript;
 		lasershot.Tutorialscript = tutorialscript;
 		string[] hints = { "plattutorial", "esttutorial", "colettutprefab", "ragetutorialp" };
-		GameObject[] hint = new GameObject[4];
-		for (int i = 0; i < 4; i++) {
+		GameObject[] hint = new GameObject[hints.Length];
+		for (int i = 0; i < hints.Length; i++) {
 			hint [i] = Prefab (Button (hints [i], "Untagged", -106, -641, -850));
 			hint [i].transform.localScale = new Vector3 (10, 1, 6);
 			hint [i].AddComponent<Destroy> ().translate = Tex ("translate");

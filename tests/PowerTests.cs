@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -198,7 +197,7 @@ public class BossTests
 {
 	static Vector3 LaserAlien { get { return GameObject.Find ("laseralien").transform.position; } }
 
-	// From 30 s on, a chance each 30 s: the seed brings the laser alien at 34 s; it flies in, fires and flies back.
+	// From 30 s on, a chance each 30 s: the seed brings the laser alien at the first, at 30 s; it flies in, fires and flies back.
 	static string LaserAlienFires (int seed, string bonus)
 	{
 		Play.Game ("", () => { PlayerPrefs.SetInt ("maxhealth", 300); PlayerPrefs.SetInt (bonus, 1); }, "en_US.UTF-8", seed);
@@ -237,14 +236,14 @@ public class BossTests
 	{
 		GosmaComes ("none");
 		var meteors = new System.Collections.Generic.HashSet<GameObject> ();
-		int hp = Play.Lindomar.HP, hits = 0;
+		int hp = Play.Lindomar.HP;
 		string output = Play.Until (() => {
 			meteors.UnionWith (GameObject.FindGameObjectsWithTag ("meteorotag"));
 			return Gosma.transform.position.x < Play.Lindomar.lindomar.x + 35;
 		}, 20);
 		Assert.Equal (4, meteors.Count);
 		Assert.Empty (GameObject.FindGameObjectsWithTag ("Alien"));
-		hits = output.Split ("dano").Length - 1;
+		int hits = output.Split ("dano").Length - 1;
 		Assert.True (hits > 0);
 		Assert.Equal (hp - 25 * hits, Play.Lindomar.HP);
 		for (int i = 0; i < 15; i++)
