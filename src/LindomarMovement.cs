@@ -1049,7 +1049,7 @@ PlayerPrefs.SetInt ("ratefoi", 1);
 		
 		// Build offset
 		// v coordinate is the bottom of the image in opengl so we need to invert.
-		float offsetX = (uIndex+0) * size.x;
+		float offsetX = uIndex * size.x;
 		float offsetY = (float)(1.0 - size.y - vIndex * size.y);
 		Vector2 offset = new Vector2(offsetX, offsetY);
 		
