@@ -23,13 +23,13 @@ public class Horsetap : MonoBehaviour {
 	
 	void FixedUpdate () {
 		
-		if(renderer.material.color.a <= 0.9f)
+		if(renderer.material.color.a <= 0.7f)
 		{
 			fade = false;
 			appear = true;		
 		}
 		
-		if(renderer.material.color.a >= 0.7f)
+		if(renderer.material.color.a >= 0.9f)
 		{
 			appear = false;
 			fade = true;	
@@ -39,7 +39,7 @@ public class Horsetap : MonoBehaviour {
 		{
 			color = renderer.material.color;
 			color.a = i;
-			i = i - 1.5f;
+			i = Mathf.Clamp01(i - 1.5f);
 			renderer.material.color = Color.Lerp(renderer.material.color, color, Time.deltaTime);
 		}
 		
@@ -47,7 +47,7 @@ public class Horsetap : MonoBehaviour {
 		{
 			color = renderer.material.color;
 			color.a = i;
-			i = i + 1.5f;
+			i = Mathf.Clamp01(i + 1.5f);
 			renderer.material.color = Color.Lerp(renderer.material.color, color, Time.deltaTime);
 		}
 	}

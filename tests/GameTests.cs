@@ -124,8 +124,10 @@ public class FightTests
 		Play.Game ("", () => PlayerPrefs.SetInt ("pts8up", 1));
 		Assert.Equal (12, Play.Hitbox.contador);
 		Assert.Equal ("pontotexture[2]", Play.Picture ("scorebox").name);
+		int bursts = Player.scene.Count (g => g.name == "Coletavelexplodindo(Clone)");
 		Play.Hitbox.Addscore ();
 		Assert.Equal (12, Play.Hitbox.contador);
+		Assert.Equal (bursts, Player.scene.Count (g => g.name == "Coletavelexplodindo(Clone)"));
 		Play.Game ("", () => { PlayerPrefs.SetInt ("pts8up", 1); PlayerPrefs.SetInt ("pts12up", 1); });
 		Play.Hitbox.Addscore ();
 		Assert.Equal (13, Play.Hitbox.contador);

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -12,6 +13,10 @@ public class MenuTests
 		Assert.Matches ("aleanim active=true .* color=\\(1, 1, 1, 0\\.[0-9]+\\)", output);
 		Assert.Contains ("nothing to show Ethereal", output);
 		Assert.Contains ("text=\": 7\"", output);
+		// The title pulses between 0.7 and 0.9 of its alpha.
+		float[] alpha = Enumerable.Range (0, 180).Select (i => { Play.Then ("wait 0.0167"); return GameObject.Find ("aleanim").renderer.material.color.a; }).ToArray ();
+		Assert.InRange (alpha.Min (), 0.6f, 0.7f);
+		Assert.InRange (alpha.Max (), 0.85f, 0.95f);
 	}
 
 	[Fact]

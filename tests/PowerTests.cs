@@ -168,6 +168,10 @@ public class RageTests
 		Assert.Contains ("tinker", output);
 		Assert.Equal (hits + 1, Play.Hitbox.contador);
 		Assert.True (Play.Lindomar.score > score + 100);
+		// Its tap hint blinks between 0.7 and 0.9 of its alpha.
+		float[] alpha = Enumerable.Range (0, 120).Select (i => { Play.Then ("wait 0.0167"); return GameObject.FindGameObjectWithTag ("Horsetap").renderer.material.color.a; }).ToArray ();
+		Assert.InRange (alpha.Min (), 0.6f, 0.7f);
+		Assert.InRange (alpha.Max (), 0.85f, 0.95f);
 		Play.Then ("wait 6");
 		Assert.Null (GameObject.Find ("Alienbigman"));
 		Assert.DoesNotContain (Player.scene, g => g.name == "Horsetap(Clone)");
@@ -318,5 +322,10 @@ public class DecorTests
 		Play.Lindomar.HP = 0;
 		Play.Then ("wait 1");
 		Assert.True (GameObject.Find ("GameoverHUD").transform.position.z < z - 50);
+		// Its drop ends and it stays there while the game is over.
+		Play.Then ("wait 16");
+		z = GameObject.Find ("GameoverHUD").transform.position.z;
+		Play.Then ("wait 1");
+		Assert.Equal (z, GameObject.Find ("GameoverHUD").transform.position.z);
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity 4 engine (UnityEngine): vectors, rotations, colours and rectangles, with real arithmetic.
+// Stand-in for the Unity 4 engine (UnityEngine): vectors, rotations, colours, rectangles and Mathf, with real arithmetic.
 using System;
 
 namespace UnityEngine
@@ -78,6 +78,11 @@ namespace UnityEngine
 			t = Math.Clamp (t, 0, 1);
 			return new Color (a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
 		}
+	}
+
+	public static class Mathf
+	{
+		public static float Clamp01 (float value) { return Math.Clamp (value, 0, 1); }
 	}
 
 	public struct Rect

@@ -25,7 +25,7 @@ public class GameoverHUD : MonoBehaviour
 		if (LindomarMovement.gameover && speed > 0f) {
 				hud.z = hud.z - speed * Time.deltaTime;
 				speed = speed - 0.08f;
-			} else {
+			} else if (!LindomarMovement.gameover) {
 			Start();
 			}
 

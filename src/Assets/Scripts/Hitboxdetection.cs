@@ -336,6 +336,7 @@ public class Hitboxdetection : MonoBehaviour
 			LindomarMovement.score = LindomarMovement.score+800;
 					if(contador > 12 && contadorbonus == false){
 							contador = 12;
+							contadorparticle = false;
 						}
 
 				scoremovable.y = -655f;

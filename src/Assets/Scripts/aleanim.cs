@@ -18,13 +18,13 @@ public class aleanim : MonoBehaviour {
 	
 	void FixedUpdate () {
 	
-		if(renderer.material.color.a <= 0.9f)
+		if(renderer.material.color.a <= 0.7f)
 		{
 			fade = false;
 			appear = true;
 		}
 		
-		if(renderer.material.color.a >= 0.7f)
+		if(renderer.material.color.a >= 0.9f)
 		{
 			appear = false;
 			fade = true;
@@ -34,7 +34,7 @@ public class aleanim : MonoBehaviour {
 		{
 			color = renderer.material.color;
 			color.a = i;
-			i -= 0.4f;
+			i = Mathf.Clamp01(i - 0.4f);
 			renderer.material.color = Color.Lerp( renderer.material.color, color, Time.deltaTime / 2);
 		}
 		
@@ -42,7 +42,7 @@ public class aleanim : MonoBehaviour {
 		{
 			color = renderer.material.color;
 			color.a = i;
-			i += 0.8f;
+			i = Mathf.Clamp01(i + 0.8f);
 			renderer.material.color = Color.Lerp( renderer.material.color, color, Time.deltaTime);
 		}
 	
